@@ -1,0 +1,1 @@
+public delegate void DataEventHandler(object sender, AttributeEndEditEventArgs e);
