@@ -48,7 +48,7 @@ partial class LicenseForm : Form
                 throw new Exception("You must enter a valid license key");
             }
             LicenseManager.ValidateLicense(szKey, productKey, true);
-            if (false == MainForm.SaveLicenseKey(null, szKey))
+            if (false == MainForm.SetLicenseReg(null, szKey))
             {
                 throw new Exception("Unable to write license key to Windows Registry");
             }

@@ -869,8 +869,9 @@ internal partial class MainForm : Form
 	/// </summary>
 	private string GetFileCaption(string fileName)
 	{
-		// Expects a path containing a backslash; "C:\\data\\a.xml" gives "a.xml (C:\\data)".
-		int pos = fileName.LastIndexOf('\\');
+		// Splits at the last directory separator; "C:\\data\\a.xml" gives "a.xml (C:\\data)" on
+		// Windows, "/data/a.xml" gives "a.xml (/data)" elsewhere.
+		int pos = fileName.LastIndexOf(Path.DirectorySeparatorChar);
 		string name = fileName.Substring(pos + 1);
 		string directory = fileName.Substring(0, pos);
 		return string.Format("{0} ({1})", name, directory);
@@ -1232,7 +1233,7 @@ internal partial class MainForm : Form
 			// The license dialog is shown only when no key is stored yet.
 			if (!Licensed && String.IsNullOrEmpty(licenseKey))
 			{
-				LicenseDialog dlg = new LicenseDialog(licenseKey, companyName);
+				LicenseForm dlg = new LicenseForm(licenseKey, companyName);
 				if (dlg.ShowDialog() == DialogResult.OK)
 				{
 					licenseKey = (string)GetLicenseReg(null);
@@ -1255,7 +1256,7 @@ internal partial class MainForm : Form
 				catch (Exception)
 				{
 					MessageBox.Show("Invalid license key!");
-					LicenseDialog dlg = new LicenseDialog(licenseKey, companyName);
+					LicenseForm dlg = new LicenseForm(licenseKey, companyName);
 					if (dlg.ShowDialog() == DialogResult.OK)
 					{
 						licenseKey = (string)GetLicenseReg(null);
