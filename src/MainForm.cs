@@ -618,7 +618,7 @@ internal partial class MainForm : Form
 		XmlNode node = treeNode.Tag as XmlNode;
 		node.ParentNode.RemoveChild(node);
 		DocChanged = true;
-		TvDom.Nodes.Remove(treeNode);
+		treeNode.Remove();
 	}
 	private void MnuDeleteNode_Click(object sender, EventArgs e)
 	{
