@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,40 +14,64 @@ using Xunit;
 static class Ui
 {
 	const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+	static List<Timer> pending = new List<Timer>();
+	static Timer watchdog;
+	static string unanswered;
 
 	/// <summary>
-	/// runs answer on the open window of the named type once it shows; after ten seconds every modal
-	/// window is closed instead, so that a test fails rather than hangs
+	/// runs answer on the open window of the named type once it shows
 	/// </summary>
 	internal static void WhenShown(string typeName, Action<Form> answer)
 	{
 		Timer timer = new Timer();
-		int ticks = 0;
 		timer.Interval = 50;
+		pending.Add(timer);
 		timer.Tick += delegate
 		{
-			foreach (Form form in Application.OpenForms)
+			foreach (Form form in OpenForms())
 			{
 				if (form.GetType().Name == typeName && form.Visible)
 				{
+					pending.Remove(timer);
 					timer.Dispose();
 					answer(form);
 					return;
 				}
 			}
-			if (++ticks == 200)
-			{
-				timer.Dispose();
-				foreach (Form form in Application.OpenForms)
-				{
-					if (form.Modal)
-					{
-						form.DialogResult = DialogResult.Abort;
-					}
-				}
-			}
 		};
 		timer.Start();
+		if (watchdog == null)
+		{
+			Watch();
+		}
+	}
+	/// <summary>
+	/// closes a modal window that stays open for five seconds, so that a test fails rather than
+	/// hangs
+	/// </summary>
+	static void Watch()
+	{
+		int ticks = 0;
+		watchdog = new Timer();
+		watchdog.Interval = 50;
+		watchdog.Tick += delegate
+		{
+			Form modal = Array.Find(OpenForms(), form => form.Modal && form.Visible);
+			ticks = modal == null ? 0 : ticks + 1;
+			if (ticks == 100)
+			{
+				unanswered = modal.GetType().Name;
+				modal.DialogResult = DialogResult.Abort;
+				ticks = 0;
+			}
+		};
+		watchdog.Start();
+	}
+	static Form[] OpenForms()
+	{
+		Form[] forms = new Form[Application.OpenForms.Count];
+		((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+		return forms;
 	}
 
 	/// <summary>
@@ -64,6 +89,31 @@ static class Ui
 	}
 
 	/// <summary>
+	/// answers the next open or save dialog with the given path
+	/// </summary>
+	internal static void AnswerFileDialog(string path)
+	{
+		WhenShown("DialogForm", dialog =>
+		{
+			foreach (Control control in dialog.Controls)
+			{
+				ComboBox box = control as ComboBox;
+				if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown)
+				{
+					box.Text = path;
+				}
+			}
+			foreach (Control control in dialog.Controls)
+			{
+				if (control is Button && (control.Text == "Open" || control.Text == "Save"))
+				{
+					((Button)control).PerformClick();
+				}
+			}
+		});
+	}
+
+	/// <summary>
 	/// starts the main window as Program does; its Load handler runs the license check, whose
 	/// message is answered, then opens the file
 	/// </summary>
@@ -76,12 +126,28 @@ static class Ui
 	}
 
 	/// <summary>
-	/// closes the window without the save prompt
+	/// closes the window without the save prompt, and fails when a window that the test waited
+	/// for never showed or one that it did not wait for had to be closed
 	/// </summary>
-	internal static void Stop(MainForm form)
+	internal static void Stop(Form form)
 	{
-		Set(form, "m_DocChanged", false);
+		if (form is MainForm)
+		{
+			Set(form, "m_DocChanged", false);
+		}
 		form.Dispose();
+		int waiting = pending.Count;
+		string left = unanswered;
+		pending.ForEach(timer => timer.Dispose());
+		pending.Clear();
+		if (watchdog != null)
+		{
+			watchdog.Dispose();
+		}
+		watchdog = null;
+		unanswered = null;
+		Assert.Equal(0, waiting);
+		Assert.Null(left);
 	}
 
 	internal static string WriteTemp(string text)
