@@ -388,7 +388,7 @@ public class MainFormTests : IDisposable
 		Assert.Equal("note", value.Text);
 		value.Text = "n2";
 		Tree.SelectedNode = Root;
-		Assert.Equal("<root a=\"1\">hi<!--n2--><child>", Doc.DocumentElement.OuterXml.Substring(0, 30));
+		Assert.StartsWith("<root a=\"1\">hi<!--n2--><child>", Doc.DocumentElement.OuterXml);
 	}
 
 	[Fact]
