@@ -149,7 +149,7 @@ internal partial class MainForm : Form
 		}
 	}
 	/// <summary>
-	/// asks to save a changed document; returns false if the user cancels
+	/// asks to save a changed document; returns false if the user cancels or the save fails
 	/// </summary>
 	private bool CheckSaveChanges()
 	{
@@ -158,15 +158,25 @@ internal partial class MainForm : Form
 			DialogResult result = MessageBox.Show(this, "The current file has changed - do you want to save changes?", "Save Changes Warning", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
 			if (result == DialogResult.Yes)
 			{
-				if (!string.IsNullOrEmpty(m_FileName))
+				// A failed save is shown and keeps the document open, so closing or replacing it
+				// does not lose the changes.
+				try
 				{
-					SaveFile(m_FileName);
+					if (!string.IsNullOrEmpty(m_FileName))
+					{
+						SaveFile(m_FileName);
+					}
+					else
+					{
+						// With no file name yet, the answer of the Save As dialog decides whether
+						// closing or replacing the document may go on.
+						return ShowSaveAsDialog();
+					}
 				}
-				else
+				catch (Exception ex)
 				{
-					// With no file name yet, the answer of the Save As dialog decides whether
-					// closing or replacing the document may go on.
-					return ShowSaveAsDialog();
+					MessageBox.Show(this, ex.Message, null);
+					return false;
 				}
 			}
 			else if (result == DialogResult.Cancel)
@@ -242,6 +252,7 @@ internal partial class MainForm : Form
 					MessageBox.Show(ex.Message);
 					ToggleView(true);
 					LoadFile(fileName);
+					return;
 				}
 				TreeNode root = TvDom.Nodes.Add(GetFileCaption(fileName));
 				root.Tag = m_XmlDoc;
@@ -372,6 +383,11 @@ internal partial class MainForm : Form
 			return;
 		}
 		XmlNode node = treeNode.Tag as XmlNode;
+		// Entity references and their content are read-only, so their text is not written back.
+		if (node.IsReadOnly)
+		{
+			return;
+		}
 		// The value box uses bare "\n" line breaks, while node text is compared and stored with
 		// "\r\n"; without this every save would see a change.
 		string text = TxtValue.Text.Replace("\n", "\r\n");
@@ -421,10 +437,11 @@ internal partial class MainForm : Form
 			XmlNode node = e.Node.Tag as XmlNode;
 			if (node != null && e.Label != null)
 			{
-				node = RenameNode(node, null, e.Label);
+				node = RenameNode(node, node.NamespaceURI, e.Label);
 				if (node != null)
 				{
 					e.Node.Tag = node;
+					DocChanged = true;
 				}
 			}
 		}
@@ -649,9 +666,10 @@ internal partial class MainForm : Form
 				{
 					XmlNode sourceNode = m_ClipboardNode.Tag as XmlNode;
 					XmlNode targetNode = m_ContextNode.Tag as XmlNode;
-					// A deep clone is pasted, so the clipboard node can be pasted again and a cut
-					// node, already detached, is still usable.
-					XmlNode newNode = sourceNode.CloneNode(true);
+					// A deep copy made for this document is pasted, so the clipboard node can be
+					// pasted again, a cut node, already detached, is still usable, and a node copied
+					// before another document was opened or the view was toggled can be pasted.
+					XmlNode newNode = m_XmlDoc.ImportNode(sourceNode, true);
 					targetNode.AppendChild(newNode);
 					TreeNode treeNode = m_ContextNode.Nodes.Add(newNode.Name);
 					treeNode.Tag = newNode;
@@ -677,7 +695,7 @@ internal partial class MainForm : Form
 				try
 				{
 					XmlNode sourceNode = m_ClipboardNode.Tag as XmlNode;
-					InsertNodeBefore(sourceNode.CloneNode(true), m_ContextNode);
+					InsertNodeBefore(m_XmlDoc.ImportNode(sourceNode, true), m_ContextNode);
 				}
 				catch (Exception ex)
 				{
@@ -839,7 +857,10 @@ internal partial class MainForm : Form
 		{
 			XmlWriterSettings settings = new XmlWriterSettings();
 			settings.Encoding = m_Encoding;
-			XmlWriter writer = XmlWriter.Create(fileName, settings);
+			// The document is written to memory and only a complete one replaces the file, so a
+			// failed write leaves the file as it was.
+			MemoryStream stream = new MemoryStream();
+			XmlWriter writer = XmlWriter.Create(stream, settings);
 			// Reset so the first node written is treated as following no text.
 			m_LastNodeType = XmlNodeType.None;
 			// Pending edits in the value box are written into the node before the tree is
@@ -850,12 +871,13 @@ internal partial class MainForm : Form
 				TreeNode root = TvDom.Nodes[0];
 				XmlNode docNode = root.Tag as XmlNode;
 				WriteNode(writer, docNode, 0);
+				writer.Flush();
+				File.WriteAllBytes(fileName, stream.ToArray());
 				root.Text = GetFileCaption(fileName);
 			}
 			finally
 			{
-				// The writer is flushed and closed even when writing fails, so the file handle is
-				// released.
+				// The writer is flushed and closed even when writing fails.
 				writer.Flush();
 				writer.Close();
 			}
@@ -903,10 +925,14 @@ internal partial class MainForm : Form
 					writer.WriteComment(node.Value);
 					break;
 				case XmlNodeType.DocumentType:
-					writer.WriteDocType(node.Name, null, null, null);
+					// An empty internal subset is passed as null, so no "[]" is added to the doctype.
+					XmlDocumentType docType = (XmlDocumentType)node;
+					string subset = string.IsNullOrEmpty(docType.InternalSubset) ? null : docType.InternalSubset;
+					writer.WriteDocType(node.Name, docType.PublicId, docType.SystemId, subset);
 					break;
 				case XmlNodeType.Entity:
-					writer.WriteEntityRef(node.Value);
+				case XmlNodeType.EntityReference:
+					writer.WriteEntityRef(node.Name);
 					break;
 				case XmlNodeType.Element:
 				case XmlNodeType.Notation:
@@ -948,12 +974,14 @@ internal partial class MainForm : Form
 	}
 	private void WriteElement(XmlWriter writer, XmlNode node, int level)
 	{
-		writer.WriteStartElement(node.Name);
+		// Prefix, local name and namespace are written apart, so prefixed names and namespace
+		// declarations are accepted by the writer.
+		writer.WriteStartElement(node.Prefix, node.LocalName, node.NamespaceURI);
 		if (node.Attributes != null)
 		{
 			foreach (XmlAttribute attrib in node.Attributes)
 			{
-				writer.WriteAttributeString(attrib.Name, attrib.Value);
+				writer.WriteAttributeString(attrib.Prefix, attrib.LocalName, attrib.NamespaceURI, attrib.Value);
 			}
 		}
 		if (node.HasChildNodes)

@@ -156,6 +156,7 @@ public class MainFormTests : IDisposable
 		Assert.Equal("1", Doc.DocumentElement.GetAttribute("a"));
 		Assert.Equal(3, Doc.DocumentElement.ChildNodes.Count);
 		Assert.Same(Doc.DocumentElement, Root.Tag);
+		Assert.EndsWith("*" + Path.GetFileName(file), form.Text);
 	}
 
 	[Fact]
@@ -354,6 +355,19 @@ public class MainFormTests : IDisposable
 		Assert.Contains("do you want to save", message[0]);
 		Assert.True(form.Visible);
 
+		File.Delete(file);
+		Directory.CreateDirectory(file);
+		string[] failed = null;
+		Ui.WhenShown("MessageBoxForm", box =>
+		{
+			box.DialogResult = DialogResult.Yes;
+			failed = Ui.AnswerMessage(DialogResult.OK);
+		});
+		form.Close();
+		Directory.Delete(file);
+		Assert.NotNull(failed[0]);
+		Assert.True(form.Visible);
+
 		Ui.AnswerMessage(DialogResult.Yes);
 		form.Close();
 		Assert.False(form.Visible);
@@ -398,6 +412,32 @@ public class MainFormTests : IDisposable
 		Ui.AnswerFileDialog(file);
 		Click("MnuFileOpen");
 		Assert.EndsWith("<root>a<b>x</b>c<!--d--></root>" + Environment.NewLine, Saved(Encoding.UTF8));
+	}
+
+	[Fact]
+	public void FailedSaveLeavesTheFileAsItWas()
+	{
+		Ui.Call(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Root, "p:root"));
+		string[] message = Ui.AnswerMessage(DialogResult.OK);
+		Assert.Equal(Sample, Saved(Encoding.UTF8));
+		Assert.Contains("prefix", message[0]);
+	}
+
+	[Fact]
+	public void SaveAndToggleViewKeepNamespacesAndEntityReferences()
+	{
+		File.WriteAllText(file, "<!DOCTYPE r [<!ENTITY e \"E\">]><r xmlns=\"urn:a\" xmlns:x=\"urn:x\" x:at=\"1\"><x:c>&e;</x:c></r>");
+		Ui.AnswerFileDialog(file);
+		Click("MnuFileOpen");
+		Tree.SelectedNode = Root.Nodes[0].Nodes[0];
+		Ui.Get<RichTextBox>(form, "TxtValue").Text = "F";
+		Tree.SelectedNode = Root;
+		Ui.Call(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Root, "top"));
+		string saved = Saved(Encoding.UTF8);
+		Assert.Contains("<top xmlns=\"urn:a\" xmlns:x=\"urn:x\" x:at=\"1\">", saved);
+		Assert.Contains("&e;", saved);
+		Click("MnuToggleView");
+		Assert.Contains("<x:c>", DocText);
 	}
 
 	[Fact]
