@@ -523,8 +523,7 @@ internal partial class MainForm : Form
 		{
 			return;
 		}
-		int index = selected[0].Index;
-		ListViewItem item = LstAttribs.Items[index];
+		ListViewItem item = selected[0];
 		TreeNode treeNode = TvDom.SelectedNode;
 		XmlNode node = treeNode.Tag as XmlNode;
 		XmlAttribute attrib = item.Tag as XmlAttribute;
